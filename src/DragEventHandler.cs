@@ -8,11 +8,23 @@ using UnityEngine.EventSystems;
 /// </summary>
 internal class DragEventHandler<TParams, TItemViewsHolder> : IInitializePotentialDragHandler, IEventSystemHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler where TParams : BaseParams where TItemViewsHolder : BaseItemViewsHolder
 {
+	internal DragEventHandler(OSA<TParams, TItemViewsHolder> adapter)
+	{
+		this.adapter = adapter;
+		layoutMetrics = adapter.Layout;
+		IEventSystemHandler parent = adapter.Parameters.Parent;
+		initializePotentialDragHandler = parent as IInitializePotentialDragHandler;
+		beginDragHandler = parent as IBeginDragHandler;
+		dragHandler = parent as IDragHandler;
+		endDragHandler = parent as IEndDragHandler;
+		scrollHandler = parent as IScrollHandler;
+	}
+
 	public bool CanDrag
 	{
 		get
 		{
-			return false;
+			return adapter.State.IsEnabled && layoutMetrics.IsReady;
 		}
 	}
 
@@ -20,7 +32,7 @@ internal class DragEventHandler<TParams, TItemViewsHolder> : IInitializePotentia
 	{
 		get
 		{
-			return false;
+			return CanDrag && !dragInProgress;
 		}
 	}
 
@@ -28,37 +40,65 @@ internal class DragEventHandler<TParams, TItemViewsHolder> : IInitializePotentia
 	{
 		get
 		{
-			return false;
+			return dragInProgress || scrollInProgress;
 		}
 	}
 
 	public void ResetDragState()
 	{
+		dragStarted = dragInProgress = scrollInProgress = false;
 	}
 
 	public void OnInitializePotentialDrag(PointerEventData eventData)
 	{
+		ResetDragState();
+		initializePotentialDragHandler?.OnInitializePotentialDrag(eventData);
 	}
 
 	public void OnBeginDrag(PointerEventData eventData)
 	{
+		if (!CanDrag || IsPointerBlocked(layoutMetrics.GetPointerPosition(eventData)))
+			beginDragHandler?.OnBeginDrag(eventData);
+		else
+			dragStarted = dragInProgress = true;
 	}
 
 	public void OnDrag(PointerEventData eventData)
 	{
+		if (!dragStarted)
+			dragHandler?.OnDrag(eventData);
+		else
+			adapter.Core.ApplyScrollDelta(-layoutMetrics.ProjectOntoAxis(eventData.delta));
 	}
 
 	public void OnEndDrag(PointerEventData eventData)
 	{
+		if (!dragStarted)
+		{
+			endDragHandler?.OnEndDrag(eventData);
+			return;
+		}
+		ResetDragState();
+		adapter.Core.Settle();
 	}
 
 	public void OnScroll(PointerEventData eventData)
 	{
+		if (!CanScroll || IsPointerBlocked(layoutMetrics.GetPointerPosition(eventData)))
+		{
+			scrollHandler?.OnScroll(eventData);
+			return;
+		}
+		scrollInProgress = true;
+		adapter.Core.ApplyScrollDelta(layoutMetrics.ProjectOntoAxis(eventData.scrollDelta));
+		adapter.Core.Settle();
+		scrollInProgress = false;
 	}
 
 	private bool IsPointerBlocked(Vector2 position)
 	{
-		return false;
+		double distance = layoutMetrics.ProjectOntoAxis(position);
+		return distance < 0.0 || distance > layoutMetrics.ViewportLength;
 	}
 
 	private OSA<TParams, TItemViewsHolder> adapter;

@@ -10,7 +10,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return IsHorizontal ? parameters.Viewport.rect.width : parameters.Viewport.rect.height;
 		}
 	}
 
@@ -18,7 +18,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return IsHorizontal ? parameters.Viewport.rect.height : parameters.Viewport.rect.width;
 		}
 	}
 
@@ -26,7 +26,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return ScrollLayoutDefaults.PaddingStart;
 		}
 	}
 
@@ -34,7 +34,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return ScrollLayoutDefaults.PaddingEnd;
 		}
 	}
 
@@ -42,7 +42,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return ScrollLayoutDefaults.DefaultSpacing;
 		}
 	}
 
@@ -50,7 +50,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return IsHorizontal ? ItemBounds.MinWidth : ItemBounds.MinHeight;
 		}
 	}
 
@@ -58,19 +58,18 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return IsHorizontal ? ItemBounds.MaxWidth : ItemBounds.MaxHeight;
 		}
 	}
 
 	/// <summary>
-	/// Start, end and anchor edges all return Left as written, so every edge-based placement
-	/// currently resolves to the same side.
+	/// Start, end and anchor edges come from the item bounds, so each may name its own side.
 	/// </summary>
 	internal RectTransform.Edge StartEdge
 	{
 		get
 		{
-			return RectTransform.Edge.Left;
+			return ItemBounds.StartEdge;
 		}
 	}
 
@@ -78,7 +77,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return RectTransform.Edge.Left;
+			return ItemBounds.EndEdge;
 		}
 	}
 
@@ -86,7 +85,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return RectTransform.Edge.Left;
+			return ItemBounds.ContentEdge;
 		}
 	}
 
@@ -94,7 +93,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0;
+			return GetIndexAt(CurrentOffset);
 		}
 	}
 
@@ -102,7 +101,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0;
+			return GetIndexAt(CurrentOffset + ViewportLength);
 		}
 	}
 
@@ -116,7 +115,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return Vector2.zero;
+			return IsHorizontal ? Vector2.zero : new Vector2(0f, (float)ViewportLength);
 		}
 	}
 
@@ -124,7 +123,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return false;
+			return parameters.Viewport != null && changeInfo.ItemsCount > 0;
 		}
 	}
 
@@ -132,7 +131,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return ClampToBounds(CurrentOffset);
 		}
 	}
 
@@ -140,7 +139,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return TargetPosition - CurrentOffset;
 		}
 	}
 
@@ -148,7 +147,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	{
 		get
 		{
-			return 0.0;
+			return IsLooping ? ContentLength : System.Math.Max(0.0, ContentLength - ViewportLength);
 		}
 	}
 
@@ -163,85 +162,118 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 
 	internal void Reset()
 	{
+		CurrentOffset = 0.0;
+		ClearLayoutCache();
+		ContentLength = ComputeContentLength();
 	}
 
 	public Vector2 GetPointerPosition(PointerEventData eventData)
 	{
-		return Vector2.zero;
+		Vector2 pivot = PivotOffset;
+		return new Vector2(eventData.position.x - pivot.x, eventData.position.y - pivot.y);
 	}
 
 	public double ProjectOntoAxis(Vector2 vector)
 	{
-		return 0.0;
+		return IsHorizontal ? vector.x : -vector.y;
 	}
 
 	internal double ComputeContentLength()
 	{
-		return 0.0;
+		return LeadingPadding + CalculateTotalSize() + TrailingPadding;
 	}
 
 	internal void RebindHolders(List<TItemViewsHolder> holders, bool force)
 	{
+		if (!IsFixedSize)
+			foreach (TItemViewsHolder holder in holders)
+				if (force || !measuredSizes.ContainsKey(holder.ItemIndex))
+					measuredSizes[holder.ItemIndex] = GetHolderSize(holder);
+		ContentLength = ComputeContentLength();
+		double inset = holders.Count > 0 ? GetHolderOffset(holders[0]) - CurrentOffset : 0.0;
+		foreach (TItemViewsHolder holder in holders)
+		{
+			double size = GetItemSize(holder.ItemIndex);
+			holder.root.SetInsetAndSizeFromParentEdge(StartEdge, (float)inset, (float)size);
+			inset += size + ContentSpacing;
+		}
 	}
 
 	internal void ClearLayoutCache()
 	{
+		measuredSizes.Clear();
 	}
 
 	/// <summary>
-	/// Always returns zero as written, so any size derived from it, and any ratio divided by it,
-	/// must handle a zero total.
+	/// The items and the spacing between them; zero with no items, so any ratio divided by it must
+	/// handle a zero total.
 	/// </summary>
 	internal double CalculateTotalSize()
 	{
-		return 0.0;
+		double total = 0.0;
+		for (int i = 0; i < changeInfo.ItemsCount; i++)
+			total += GetItemSpacing(i);
+		if (changeInfo.ItemsCount == 0)
+			return 0.0;
+		return total - ContentSpacing;
 	}
 
 	internal void ApplyOffset(double delta, bool clamp)
 	{
+		CurrentOffset += delta;
+		if (clamp)
+			CurrentOffset = ClampToBounds(CurrentOffset);
 	}
 
 	internal double GetItemSize(int index)
 	{
-		return 0.0;
+		double size;
+		if (IsFixedSize || !measuredSizes.TryGetValue(index, out size))
+			return ItemSize;
+		return System.Math.Clamp(size, MinItemSize, MaxItemSize);
 	}
 
 	internal double GetItemOffset(int index)
 	{
-		return 0.0;
+		double offset = LeadingPadding;
+		for (int i = 0; i < index; i++)
+			offset += GetItemSpacing(i);
+		return offset;
 	}
 
 	internal double GetItemPadding(int index)
 	{
-		return 0.0;
+		return index == 0 ? LeadingPadding : index == changeInfo.ItemsCount - 1 ? TrailingPadding : 0.0;
 	}
 
 	internal double GetItemSpacing(int index)
 	{
-		return 0.0;
+		return GetItemSize(index) + ContentSpacing;
 	}
 
 	internal double GetHolderSize(TItemViewsHolder holder)
 	{
-		return 0.0;
+		return IsHorizontal ? holder.root.rect.width : holder.root.rect.height;
 	}
 
 	internal double GetHolderOffset(TItemViewsHolder holder)
 	{
-		return 0.0;
+		return GetItemOffset(holder.ItemIndex);
 	}
 
 	/// <summary>
-	/// Returns zero for every input as written, rather than the given position limited to a range.
+	/// The position limited to [0, ScrollLimit], or wrapped into [0, ScrollLimit) when looping.
 	/// </summary>
 	internal double ClampToBounds(double position)
 	{
-		return 0.0;
+		if (IsLooping)
+			return position - ScrollLimit * System.Math.Floor(position / ScrollLimit);
+		return System.Math.Clamp(position, 0.0, ScrollLimit);
 	}
 
 	internal double GetRemainingSpace()
 	{
-		return 0.0;
+		return GetRemainingSpace(CurrentOffset);
 	}
 
 	/// <summary>
@@ -250,7 +282,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	/// </summary>
 	internal double GetRemainingSpace(double position)
 	{
-		return 0.0;
+		return ScrollLimit - position;
 	}
 
 	/// <summary>
@@ -259,8 +291,8 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	/// </summary>
 	internal void GetHolderEdges(TItemViewsHolder holder, out float start, out float end)
 	{
-		start = 0f;
-		end = 0f;
+		start = (float)(GetHolderOffset(holder) - CurrentOffset);
+		end = start + (float)GetHolderSize(holder);
 	}
 
 	/// <summary>
@@ -270,10 +302,19 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	internal void ResolveSnapTarget(bool forward, out double? target, ref double velocity, double minPosition, double maxPosition)
 	{
 		target = null;
+		if (changeInfo.ItemsCount == 0)
+			return;
+		int index = GetIndexAt(CurrentOffset + LeadingPadding);
+		if (forward && GetItemOffset(index) - LeadingPadding < CurrentOffset)
+			index++;
+		target = System.Math.Clamp(GetItemOffset(index) - LeadingPadding, minPosition, maxPosition);
+		velocity = 0.0;
 	}
 
 	internal void AttachToViewport(RectTransform viewport)
 	{
+		parameters.Viewport = viewport;
+		Reset();
 	}
 
 	internal ScrollItemLayout ItemBounds;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Com.TheFallenGames.OSA.Core;
 using UnityEngine;
@@ -10,34 +11,95 @@ using UnityEngine.UI;
 /// </summary>
 internal class ScrollCoreBase<TParams, TItemViewsHolder> where TParams : BaseParams where TItemViewsHolder : BaseItemViewsHolder
 {
+	internal ScrollCoreBase(OSA<TParams, TItemViewsHolder> adapter, ItemsChangeInfo changeInfo)
+	{
+		this.adapter = adapter;
+		this.changeInfo = changeInfo;
+		parameters = adapter.Parameters;
+		layoutMetrics = adapter.Layout;
+		isLooping = layoutMetrics.IsLooping;
+		adapter.VisibleItems.Clear();
+		Refresh();
+	}
+
+	internal double Velocity
+	{
+		get
+		{
+			return velocity;
+		}
+	}
+
 	public void ApplyScrollDelta(double delta)
 	{
+		velocity = delta;
+		layoutMetrics.ApplyOffset(delta, isLooping || !ScrollLayoutDefaults.AllowOverscroll);
+		Refresh();
 	}
 
 	/// <summary>
-	/// As written this always returns false, so no index is ever reported as reachable.
+	/// After the pointer lets go: rests on the snap target when snapping, else back within bounds.
+	/// </summary>
+	internal void Settle()
+	{
+		double? target = null;
+		if (parameters.Snapping)
+			layoutMetrics.ResolveSnapTarget(velocity > 0.0, out target, ref velocity, 0.0, layoutMetrics.ScrollLimit);
+		layoutMetrics.ApplyOffset((target ?? layoutMetrics.TargetPosition) - layoutMetrics.CurrentOffset, true);
+		Refresh();
+	}
+
+	/// <summary>
+	/// True when the window may hold the index and that item starts before the viewport's end.
 	/// </summary>
 	private bool CanAdvanceTo(int index)
 	{
-		return false;
+		int count = changeInfo.ItemsCount;
+		if (index - windowStart >= count || (index >= count && !isLooping))
+			return false;
+		double start = layoutMetrics.GetItemOffset(index % count) + index / count * layoutMetrics.ContentLength;
+		return start - layoutMetrics.CurrentOffset < layoutMetrics.ViewportLength;
 	}
 
 	private void GetTargetIndex(out int index)
 	{
-		index = 0;
+		index = windowStart + windowSize - 1;
 	}
 
 	/// <summary>
-	/// The start index is passed by ref so a successful shift can move it in place; as written it
-	/// is left unchanged and false is returned.
+	/// The start index is passed by ref so a shift can move it in place: it is set to the item at the
+	/// offset, and false is returned when it was already there.
 	/// </summary>
 	private bool TryShiftWindow(ref int startIndex, double offset)
 	{
-		return false;
+		int previous = startIndex;
+		startIndex = layoutMetrics.GetIndexAt(offset);
+		return startIndex != previous;
 	}
 
 	private void Refresh()
 	{
+		bool shifted = TryShiftWindow(ref windowStart, layoutMetrics.CurrentOffset);
+		windowSize = 0;
+		while (CanAdvanceTo(windowStart + windowSize))
+			windowSize++;
+		List<TItemViewsHolder> holders = adapter.VisibleItems;
+		if (holders.Count > windowSize)
+			holders.RemoveRange(windowSize, holders.Count - windowSize);
+		int kept = holders.Count;
+		while (holders.Count < windowSize)
+			holders.Add(adapter.CreateViewsHolder((windowStart + holders.Count) % changeInfo.ItemsCount));
+		for (int i = 0; i < windowSize; i++)
+		{
+			int itemIndex = (windowStart + i) % changeInfo.ItemsCount;
+			if (i < kept && holders[i].ItemIndex == itemIndex)
+				continue;
+			holders[i].ItemIndex = itemIndex;
+			adapter.UpdateViewsHolder(holders[i]);
+		}
+		firstVisibleIndex = windowStart;
+		GetTargetIndex(out lastVisibleIndex);
+		layoutMetrics.RebindHolders(holders, shifted);
 	}
 
 	private OSA<TParams, TItemViewsHolder> adapter;

@@ -1,3 +1,4 @@
+using Com.TheFallenGames.OSA.Core;
 using UnityEngine;
 
 /// <summary>
@@ -6,6 +7,20 @@ using UnityEngine;
 /// </summary>
 public class ScrollItemLayout
 {
+	public ScrollItemLayout(BaseParams parameters, int itemCount)
+	{
+		bool horizontal = parameters.IsHorizontal;
+		Pivot = horizontal ? new Vector2(0f, 0.5f) : new Vector2(0.5f, 1f);
+		Anchor = Pivot;
+		StartEdge = horizontal ? RectTransform.Edge.Left : RectTransform.Edge.Top;
+		EndEdge = horizontal ? RectTransform.Edge.Right : RectTransform.Edge.Bottom;
+		ContentEdge = StartEdge;
+		Width = Height = parameters.DefaultItemSize;
+		MinWidth = MinHeight = parameters.MinItemSize;
+		MaxWidth = MaxHeight = parameters.MaxItemSize;
+		ItemCount = itemCount;
+	}
+
 	public readonly Vector2 Pivot;
 
 	public Vector2 Anchor { get; private set; }

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Com.TheFallenGames.OSA.Core
+{
+	public class BaseItemViewsHolder
+	{
+		public RectTransform root = new RectTransform();
+
+		public int ItemIndex;
+	}
+}
