@@ -14,9 +14,7 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 		ItemBounds = new ScrollItemLayout(parameters, changeInfo.ItemsCount);
 	}
 
-	/// <summary>
-	/// The layout cache: the measured size of each item, by index.
-	/// </summary>
+	// The layout cache: the measured size of each item.
 	private readonly Dictionary<int, double> measuredSizes = new Dictionary<int, double>();
 
 	/// <summary>

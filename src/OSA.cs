@@ -4,8 +4,7 @@ using UnityEngine.EventSystems;
 namespace Com.TheFallenGames.OSA.Core
 {
 	/// <summary>
-	/// The adapter: a user's subclass creates and updates the views holders, and the host hands it
-	/// the pointer events, which it passes to its drag handler.
+	/// The adapter; the host hands it the pointer events, which it passes to its drag handler.
 	/// </summary>
 	public abstract class OSA<TParams, TItemViewsHolder> : IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler where TParams : BaseParams where TItemViewsHolder : BaseItemViewsHolder
 	{
@@ -84,9 +83,6 @@ namespace Com.TheFallenGames.OSA.Core
 
 		protected internal abstract TItemViewsHolder CreateViewsHolder(int itemIndex);
 
-		/// <summary>
-		/// Called when a holder shows another item; its ItemIndex is already set.
-		/// </summary>
 		protected internal abstract void UpdateViewsHolder(TItemViewsHolder holder);
 	}
 }
