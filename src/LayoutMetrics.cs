@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Com.TheFallenGames.OSA.Core;
 using UnityEngine;
 using UnityEngine.EventSystems;

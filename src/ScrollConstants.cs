@@ -1,6 +1,3 @@
-using UnityEngine;
-using UnityEngine.EventSystems;
-
 public class ScrollConstants
 {
 	public const string VersionString = "5.0";

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Com.TheFallenGames.OSA.Core;
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
 
 /// <summary>
 /// Generic over the same parameter and views-holder types as the adapter it references, so it can

@@ -39,8 +39,6 @@ namespace UnityEngine
 	}
 }
 
-namespace UnityEngine.UI { }
-
 namespace UnityEngine.EventSystems
 {
 	public interface IEventSystemHandler { }
