@@ -1,6 +1,3 @@
-using System.Runtime.InteropServices;
-
-[global::System.Runtime.InteropServices.StructLayout(LayoutKind.Auto, CharSet = global::System.Runtime.InteropServices.CharSet.Auto)]
 public class BytesDiffUtility
 {
 	/// <summary>
