@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 /// Implements the EventSystems drag and scroll interfaces so it can receive pointer events
 /// directly.
 /// </summary>
-internal class DragEventHandler<TParams, TItemViewsHolder> : IInitializePotentialDragHandler, IEventSystemHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler where TParams : BaseParams where TItemViewsHolder : BaseItemViewsHolder
+internal class DragEventHandler<TParams, TItemViewsHolder> : IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler where TParams : BaseParams where TItemViewsHolder : BaseItemViewsHolder
 {
 	internal DragEventHandler(OSA<TParams, TItemViewsHolder> adapter)
 	{
