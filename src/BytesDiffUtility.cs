@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 public class BytesDiffUtility
 {
 	/// <summary>
@@ -6,7 +8,7 @@ public class BytesDiffUtility
 	/// </summary>
 	public static string ComputeBytesDiff(byte[] first, byte[] second)
 	{
-		System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+		List<string> lines = new List<string>();
 		for (int i = 0; i < System.Math.Max(first.Length, second.Length); i++)
 		{
 			string a = i < first.Length ? first[i].ToString("X2") : "--";
