@@ -5,7 +5,7 @@ public class ScrollConstants
 	/// <summary>
 	/// One below int.MaxValue, so adding one to a count at this limit still fits in an int.
 	/// </summary>
-	public const int MaxItemCount = int.MaxValue - 1;
+	public const int MaxItemCount = 2147483646;
 
 	public const int LargeThreshold = 800000000;
 
