@@ -209,11 +209,11 @@ internal partial class LayoutMetrics<TItemViewsHolder> where TItemViewsHolder : 
 	/// </summary>
 	internal double CalculateTotalSize()
 	{
+		if (changeInfo.ItemsCount == 0)
+			return 0.0;
 		double total = 0.0;
 		for (int i = 0; i < changeInfo.ItemsCount; i++)
 			total += GetItemSpacing(i);
-		if (changeInfo.ItemsCount == 0)
-			return 0.0;
 		return total - ContentSpacing;
 	}
 
